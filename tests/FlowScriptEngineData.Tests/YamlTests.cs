@@ -47,6 +47,7 @@ namespace FlowScriptEngineData.Tests
 			var json = new JsonParse();
 			json.Json = "{\"a\": 1}";
 			var parse = new ParseFlowSourceObject();
+			parse.Yaml = "a: 1\n";
 			parse.ConnectProperty("Yaml", json, "Data");
 			json.ConnectEvent("Success", parse.In);
 
