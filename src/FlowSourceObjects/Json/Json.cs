@@ -98,7 +98,7 @@ namespace FlowScriptEngineData.FlowSourceObjects.Json
 			else if(obj is Int64)
 				return new JValue((Int64)obj);
 			else if(obj is Int32)
-				return new JValue((Int64)(int)obj);
+				return new JValue((Int32)obj);
 			else if(obj is String)
 				return new JValue((String)obj);
 			else if(obj is TimeSpan)
@@ -106,7 +106,7 @@ namespace FlowScriptEngineData.FlowSourceObjects.Json
 			else if(obj is UInt64)
 				return new JValue((UInt64)obj);
 			else if(obj is UInt32)
-				return new JValue((Int64)(UInt32)obj);
+				return new JValue((UInt32)obj);
 			else if(obj is Uri)
 				return new JValue((Uri)obj);
 			else if(obj == null)
